@@ -101,6 +101,14 @@ public class SceneButton : ZallalinComponent
         {
             return;
         }
+        if (data.isunlcok && Main.Sington().GetUserData().nowScene == data.Key)
+        {
+            Show();
+        }
+        else if (data.isunlcok)
+        {
+            Hide();
+        }
     }
 
     public void OnClick()
